@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using System.Xml;
+
+namespace RFCLauncher.loaders {
+    public static class KernelSettingsLoader {
+
+        /// <summary>
+        /// Each dll element's text becomes a path under the current working directory, so the
+        /// result depends on the directory at call time. For example, "a.dll" from C:\app gives
+        /// "C:\app\a.dll".
+        /// </summary>
+        public static List<String> LoadDllsUrls(String url) {
+            XmlTextReader textReader = null;
+            textReader = new XmlTextReader(url);
+            // A null resolver stops DTDs and external entities from being fetched.
+            textReader.XmlResolver = null;
+            List<String> hs = new List<string>();
+            String file = null;
+            while (textReader.Read()) {
+                if (textReader.NodeType == XmlNodeType.Element && textReader.LocalName.Equals("dll")) {
+                    file = textReader.ReadString();
+                }
+                // An empty dll element adds a path that ends in a backslash, and a non-empty one
+                // adds the text read from its element.
+                if(textReader.NodeType == XmlNodeType.EndElement && textReader.LocalName.Equals("dll")){
+                    hs.Add(Environment.CurrentDirectory + "\\" + file);
+                }
+            }
+            textReader.Close();
+            return hs;
+        }
+
+        /// <summary>
+        /// The id and value fields carry over between msg elements, so a msg without one reuses the
+        /// previous value. A duplicate id makes Add throw, and a non-numeric id makes int.Parse
+        /// throw.
+        /// </summary>
+        public static Dictionary<int, String> loadMessages(String url) {
+            XmlTextReader textReader = null;
+            textReader = new XmlTextReader(url);
+            textReader.XmlResolver = null;
+            Dictionary<int, String> hs = new Dictionary<int, string>();
+            int id = -1;
+            String value = "";
+            bool flag = false;
+            while (textReader.Read()) {
+                if (textReader.NodeType == XmlNodeType.Element) {
+                    if (textReader.LocalName.Equals("msg")) flag = true;
+                    if (textReader.LocalName.Equals("id") && flag) {
+                        id = int.Parse(textReader.ReadString());
+                    }
+                    if (textReader.LocalName.Equals("value") && flag) {
+                        value = textReader.ReadString();
+                    }
+                }
+                if (textReader.NodeType == XmlNodeType.EndElement && textReader.LocalName.Equals("msg")) {
+                    hs.Add(id, value);
+                    flag = false;
+                }
+            }
+            textReader.Close();
+            return hs;
+        }
+
+        /// <summary>
+        /// Works the same way as the message loader, but keyed by string, and a duplicate id throws
+        /// in Hashtable.Add.
+        /// </summary>
+        public static System.Collections.Hashtable loadEnvironmentVariables(String url) {
+            XmlTextReader textReader = null;
+            textReader = new XmlTextReader(url);
+            textReader.XmlResolver = null;
+            System.Collections.Hashtable hs = new System.Collections.Hashtable();
+            String id = "";
+            String value = "";
+            bool flag = false;
+            while (textReader.Read()) {
+                if (textReader.NodeType == XmlNodeType.Element) {
+                    if (textReader.LocalName.Equals("environment")) flag = true;
+                    if (textReader.LocalName.Equals("id") && flag) {
+                        id = textReader.ReadString();
+                    }
+                    if (textReader.LocalName.Equals("value") && flag) {
+                        value = textReader.ReadString();
+                    }
+                }
+                if (textReader.NodeType == XmlNodeType.EndElement && textReader.LocalName.Equals("environment")) {
+                    hs.Add(id, value);
+                    flag = false;
+                }
+            }
+            textReader.Close();
+            return hs;
+        }
+    }
+}

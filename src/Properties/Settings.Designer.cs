@@ -168,7 +168,7 @@ namespace RFCLauncher.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("\\data\\Grammar\\Substitutions.rfs")]
+        [global::System.Configuration.DefaultSettingValueAttribute("\\data\\grammar\\Substitutions.rfs")]
         public string Substitutions {
             get {
                 return ((string)(this["Substitutions"]));

@@ -96,6 +96,8 @@ namespace RFCLauncher {
             Thread.Sleep(5);
             launcher.Invoke(new Launcher.AddTextDelegate(launcher.AddText), new object[] { text });
             launcher.Invoke(new Launcher.UpdateProgressDelegate(launcher.UpdateProgress), new object[] { prog });
+            // Under Mono, Update repaints the form but not its child controls, so the splash's lines
+            // and icons only show when pending messages are processed.
             System.Windows.Forms.Application.DoEvents();
         }
 

@@ -20,7 +20,7 @@ namespace RFCLauncher.Tests {
         /// Copies the launcher's output folder (shipped data, kernel libraries, builder stand-in)
         /// and makes the copy the current folder, as the start command does.
         /// </summary>
-        internal static String UseCopyOfOutput() {
+        private static String UseCopyOfOutput() {
             String from = Path.GetDirectoryName(new Uri(typeof(Launcher).Assembly.CodeBase).LocalPath);
             String to = Path.Combine(Path.GetTempPath(), "rfc-" + Guid.NewGuid());
             foreach (String file in Directory.GetFiles(from, "*", SearchOption.AllDirectories)) {

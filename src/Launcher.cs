@@ -120,9 +120,7 @@ namespace RFCLauncher {
                 this.global = Startup.PowerOn(this);
                 if(this.global.LoadingError){
                     MessageBox.Show("Starting up error, view log file for details");
-                    // PowerDown runs here and again from FormClosing when Close is called, so a
-                    // failed startup shuts down twice.
-                    Shutdown.PowerDown(global, this);
+                    // Close runs PowerDown through FormClosing.
                     this.Close();
                 }
             }

@@ -26,7 +26,7 @@ namespace RFCLauncher.loaders {
             Process gb = new Process();
             FileInfo goldBuilder = new FileInfo(goldbuilderCommand);
             // The builder takes only bare file names, so the working directory is switched to its
-            // folder and set back at the end.
+            // folder and set back at the end, also when a step throws.
             String root = goldBuilder.Directory.FullName;
             String oldDir = Environment.CurrentDirectory;
 
@@ -34,42 +34,44 @@ namespace RFCLauncher.loaders {
             FileInfo binaryInfo = new FileInfo(grammarBinary);
 
             Environment.CurrentDirectory = root;
-            Thread.Sleep(sleep);
+            try {
+                Thread.Sleep(sleep);
 
-            Startup.Status("Deleting old grammar and replacing...", 55, launcher);
-            // Overwrites any earlier copy of the source in the builder folder.
-            File.Copy(sourceInfo.FullName, root+"\\"+sourceInfo.Name, true);
-            Thread.Sleep(sleep);
+                Startup.Status("Deleting old grammar and replacing...", 55, launcher);
+                // Overwrites any earlier copy of the source in the builder folder.
+                File.Copy(sourceInfo.FullName, root+"\\"+sourceInfo.Name, true);
+                Thread.Sleep(sleep);
 
-            Startup.SubStatus("Creating grammar builder process...", 60, launcher);
-            gb.StartInfo.FileName = goldBuilder.Name;
-            gb.StartInfo.Arguments = sourceInfo.Name;
-            gb.OutputDataReceived += new DataReceivedEventHandler(goldbuilder_OutputDataReceived);
-            gb.ErrorDataReceived += new DataReceivedEventHandler(goldbuilder_ErrorDataReceived);
-            gb.Exited += new EventHandler(goldbuilder_Exited);
+                Startup.SubStatus("Creating grammar builder process...", 60, launcher);
+                gb.StartInfo.FileName = goldBuilder.Name;
+                gb.StartInfo.Arguments = sourceInfo.Name;
+                gb.OutputDataReceived += new DataReceivedEventHandler(goldbuilder_OutputDataReceived);
+                gb.ErrorDataReceived += new DataReceivedEventHandler(goldbuilder_ErrorDataReceived);
+                gb.Exited += new EventHandler(goldbuilder_Exited);
 
-            Startup.SubStatus("Launching grammar builder process...", 65, launcher);
-            gb.Start();
+                Startup.SubStatus("Launching grammar builder process...", 65, launcher);
+                gb.Start();
 
-            PersonalFileSystem pfs = new PersonalFileSystem(root, binaryInfo.Name);
-            pfs.Start();
-            Thread.Sleep(sleep);
+                PersonalFileSystem pfs = new PersonalFileSystem(root, binaryInfo.Name);
+                pfs.Start();
+                Thread.Sleep(sleep);
 
-            Startup.SubStatus("Waiting for grammar generation...", 70, launcher);
+                Startup.SubStatus("Waiting for grammar generation...", 70, launcher);
+                gb.WaitForExit();
 
-            Startup.SubStatus("Generating and copying fundamental generated grammar files....", 75, launcher);
+                Startup.SubStatus("Generating and copying fundamental generated grammar files....", 75, launcher);
             
-            // Copies right after the process starts and does not wait for it to exit. If the
-            // binary is not there yet, this throws and the working directory stays on the builder
-            // folder.
-            File.Copy(root + "\\" + binaryInfo.Name, grammarBinary , true);
-            Thread.Sleep(sleep);
+                File.Copy(root + "\\" + binaryInfo.Name, grammarBinary , true);
+                Thread.Sleep(sleep);
 
-            WaitForFile(grammarBinary);
-            Thread.Sleep(sleep);
+                WaitForFile(grammarBinary);
+                Thread.Sleep(sleep);
 
-            Startup.SubStatus("Restoring environment...", 80, launcher);
-            Environment.CurrentDirectory = oldDir;
+                Startup.SubStatus("Restoring environment...", 80, launcher);
+            } finally {
+                Environment.CurrentDirectory = oldDir;
+                gb.Dispose();
+            }
 
 
             return true;

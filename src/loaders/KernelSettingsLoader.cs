@@ -17,24 +17,27 @@ namespace RFCLauncher.loaders {
             textReader.XmlResolver = null;
             List<String> hs = new List<string>();
             String file = null;
-            while (textReader.Read()) {
-                if (textReader.NodeType == XmlNodeType.Element && textReader.LocalName.Equals("dll")) {
-                    file = textReader.ReadString();
+            try {
+                while (textReader.Read()) {
+                    if (textReader.NodeType == XmlNodeType.Element && textReader.LocalName.Equals("dll")) {
+                        file = textReader.ReadString();
+                    }
+                    // An empty dll element adds a path that ends in a backslash, and a non-empty one
+                    // adds the text read from its element.
+                    if(textReader.NodeType == XmlNodeType.EndElement && textReader.LocalName.Equals("dll")){
+                        hs.Add(Environment.CurrentDirectory + "\\" + file);
+                    }
                 }
-                // An empty dll element adds a path that ends in a backslash, and a non-empty one
-                // adds the text read from its element.
-                if(textReader.NodeType == XmlNodeType.EndElement && textReader.LocalName.Equals("dll")){
-                    hs.Add(Environment.CurrentDirectory + "\\" + file);
-                }
+            } finally {
+                textReader.Close();
             }
-            textReader.Close();
             return hs;
         }
 
         /// <summary>
         /// The id and value fields carry over between msg elements, so a msg without one reuses the
         /// previous value. A duplicate id makes Add throw, and a non-numeric id makes int.Parse
-        /// throw.
+        /// throw; the file is closed either way.
         /// </summary>
         public static Dictionary<int, String> loadMessages(String url) {
             XmlTextReader textReader = null;
@@ -44,22 +47,25 @@ namespace RFCLauncher.loaders {
             int id = -1;
             String value = "";
             bool flag = false;
-            while (textReader.Read()) {
-                if (textReader.NodeType == XmlNodeType.Element) {
-                    if (textReader.LocalName.Equals("msg")) flag = true;
-                    if (textReader.LocalName.Equals("id") && flag) {
-                        id = int.Parse(textReader.ReadString());
+            try {
+                while (textReader.Read()) {
+                    if (textReader.NodeType == XmlNodeType.Element) {
+                        if (textReader.LocalName.Equals("msg")) flag = true;
+                        if (textReader.LocalName.Equals("id") && flag) {
+                            id = int.Parse(textReader.ReadString());
+                        }
+                        if (textReader.LocalName.Equals("value") && flag) {
+                            value = textReader.ReadString();
+                        }
                     }
-                    if (textReader.LocalName.Equals("value") && flag) {
-                        value = textReader.ReadString();
+                    if (textReader.NodeType == XmlNodeType.EndElement && textReader.LocalName.Equals("msg")) {
+                        hs.Add(id, value);
+                        flag = false;
                     }
                 }
-                if (textReader.NodeType == XmlNodeType.EndElement && textReader.LocalName.Equals("msg")) {
-                    hs.Add(id, value);
-                    flag = false;
-                }
+            } finally {
+                textReader.Close();
             }
-            textReader.Close();
             return hs;
         }
 
@@ -75,22 +81,25 @@ namespace RFCLauncher.loaders {
             String id = "";
             String value = "";
             bool flag = false;
-            while (textReader.Read()) {
-                if (textReader.NodeType == XmlNodeType.Element) {
-                    if (textReader.LocalName.Equals("environment")) flag = true;
-                    if (textReader.LocalName.Equals("id") && flag) {
-                        id = textReader.ReadString();
+            try {
+                while (textReader.Read()) {
+                    if (textReader.NodeType == XmlNodeType.Element) {
+                        if (textReader.LocalName.Equals("environment")) flag = true;
+                        if (textReader.LocalName.Equals("id") && flag) {
+                            id = textReader.ReadString();
+                        }
+                        if (textReader.LocalName.Equals("value") && flag) {
+                            value = textReader.ReadString();
+                        }
                     }
-                    if (textReader.LocalName.Equals("value") && flag) {
-                        value = textReader.ReadString();
+                    if (textReader.NodeType == XmlNodeType.EndElement && textReader.LocalName.Equals("environment")) {
+                        hs.Add(id, value);
+                        flag = false;
                     }
                 }
-                if (textReader.NodeType == XmlNodeType.EndElement && textReader.LocalName.Equals("environment")) {
-                    hs.Add(id, value);
-                    flag = false;
-                }
+            } finally {
+                textReader.Close();
             }
-            textReader.Close();
             return hs;
         }
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using RFCKernel;
@@ -90,10 +91,20 @@ namespace RFCLauncher.Tests {
         }
 
         [Fact]
-        public void GoldParserGeneratorReturnsFalseWithoutTheBuilder() {
+        public void GoldParserGeneratorCopiesTheBinaryOnceTheBuilderExitsAndNeedsTheBuilder() {
             String source = TempFile("\"Name\" = 'RFC'");
-
             Assert.False(new GoldParserGenerator().Generate(source, source + ".cgt", source + ".missing.exe", null));
+
+            // A builder that takes two seconds, as a real one may on a larger grammar.
+            String builder = Path.Combine(TempFolder(), "build");
+            File.WriteAllText(builder, "#!/bin/sh\nsleep 2\ncp \"$1\" \"$1.cgt\"\n");
+            Process.Start("chmod", "+x " + builder).WaitForExit();
+            Launcher launcher = new Launcher();
+            launcher.Show();
+
+            Assert.True(new GoldParserGenerator().Generate(source, source + ".cgt", builder, launcher));
+            Assert.Equal("\"Name\" = 'RFC'", File.ReadAllText(source + ".cgt"));
+            launcher.Dispose();
         }
     }
 }

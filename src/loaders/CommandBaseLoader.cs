@@ -25,7 +25,7 @@ namespace RFCLauncher.loaders {
             CommandReference command = null;
             String key = null;
             String value = null;
-            String key2 = null;
+            String commandKey = null;
             // Kept across commands inside one category and cleared when the category ends.
             String categoryName = "";
 
@@ -48,7 +48,7 @@ namespace RFCLauncher.loaders {
                             if (isCommandNode && !isSettingNode) {
                                 // ReadString advances the reader past the element's text, so later
                                 // checks in this pass see the new position.
-                                key2 = reader.ReadString();
+                                commandKey = reader.ReadString();
                             }
                         }
                         if (reader.LocalName.Equals("key")) {
@@ -115,10 +115,10 @@ namespace RFCLauncher.loaders {
                                 // settings keeps its constructed Settings.
                                 command.Settings = settings;
                             }
-                            // Throws if key2 is null (no key element) or repeats an earlier command's
-                            // key; key2 is not reset, so a command missing its key reuses the previous
-                            // one.
-                            result.Add(key2, command);
+                            // Throws if commandKey is null (no key element) or repeats an earlier
+                            // command's key; commandKey is not reset, so a command missing its key
+                            // reuses the previous one.
+                            result.Add(commandKey, command);
                             isCommandNode = false;
                         }
                         if (reader.LocalName.Equals("settings")) {

@@ -11,11 +11,10 @@ namespace RFCLauncher.loaders {
         /// "C:\app\a.dll".
         /// </summary>
         public static List<String> LoadDllsUrls(String url) {
-            XmlTextReader textReader = null;
-            textReader = new XmlTextReader(url);
+            XmlTextReader textReader = new XmlTextReader(url);
             // A null resolver stops DTDs and external entities from being fetched.
             textReader.XmlResolver = null;
-            List<String> hs = new List<string>();
+            List<String> urls = new List<string>();
             String file = null;
             try {
                 while (textReader.Read()) {
@@ -25,13 +24,13 @@ namespace RFCLauncher.loaders {
                     // An empty dll element adds a path that ends in a backslash, and a non-empty one
                     // adds the text read from its element.
                     if(textReader.NodeType == XmlNodeType.EndElement && textReader.LocalName.Equals("dll")){
-                        hs.Add(Environment.CurrentDirectory + "\\" + file);
+                        urls.Add(Environment.CurrentDirectory + "\\" + file);
                     }
                 }
             } finally {
                 textReader.Close();
             }
-            return hs;
+            return urls;
         }
 
         /// <summary>
@@ -40,33 +39,32 @@ namespace RFCLauncher.loaders {
         /// throw; the file is closed either way.
         /// </summary>
         public static Dictionary<int, String> loadMessages(String url) {
-            XmlTextReader textReader = null;
-            textReader = new XmlTextReader(url);
+            XmlTextReader textReader = new XmlTextReader(url);
             textReader.XmlResolver = null;
-            Dictionary<int, String> hs = new Dictionary<int, string>();
+            Dictionary<int, String> messages = new Dictionary<int, string>();
             int id = -1;
             String value = "";
-            bool flag = false;
+            bool isMsgNode = false;
             try {
                 while (textReader.Read()) {
                     if (textReader.NodeType == XmlNodeType.Element) {
-                        if (textReader.LocalName.Equals("msg")) flag = true;
-                        if (textReader.LocalName.Equals("id") && flag) {
+                        if (textReader.LocalName.Equals("msg")) isMsgNode = true;
+                        if (textReader.LocalName.Equals("id") && isMsgNode) {
                             id = int.Parse(textReader.ReadString());
                         }
-                        if (textReader.LocalName.Equals("value") && flag) {
+                        if (textReader.LocalName.Equals("value") && isMsgNode) {
                             value = textReader.ReadString();
                         }
                     }
                     if (textReader.NodeType == XmlNodeType.EndElement && textReader.LocalName.Equals("msg")) {
-                        hs.Add(id, value);
-                        flag = false;
+                        messages.Add(id, value);
+                        isMsgNode = false;
                     }
                 }
             } finally {
                 textReader.Close();
             }
-            return hs;
+            return messages;
         }
 
         /// <summary>
@@ -74,33 +72,32 @@ namespace RFCLauncher.loaders {
         /// in Hashtable.Add.
         /// </summary>
         public static System.Collections.Hashtable loadEnvironmentVariables(String url) {
-            XmlTextReader textReader = null;
-            textReader = new XmlTextReader(url);
+            XmlTextReader textReader = new XmlTextReader(url);
             textReader.XmlResolver = null;
-            System.Collections.Hashtable hs = new System.Collections.Hashtable();
+            System.Collections.Hashtable variables = new System.Collections.Hashtable();
             String id = "";
             String value = "";
-            bool flag = false;
+            bool isEnvironmentNode = false;
             try {
                 while (textReader.Read()) {
                     if (textReader.NodeType == XmlNodeType.Element) {
-                        if (textReader.LocalName.Equals("environment")) flag = true;
-                        if (textReader.LocalName.Equals("id") && flag) {
+                        if (textReader.LocalName.Equals("environment")) isEnvironmentNode = true;
+                        if (textReader.LocalName.Equals("id") && isEnvironmentNode) {
                             id = textReader.ReadString();
                         }
-                        if (textReader.LocalName.Equals("value") && flag) {
+                        if (textReader.LocalName.Equals("value") && isEnvironmentNode) {
                             value = textReader.ReadString();
                         }
                     }
                     if (textReader.NodeType == XmlNodeType.EndElement && textReader.LocalName.Equals("environment")) {
-                        hs.Add(id, value);
-                        flag = false;
+                        variables.Add(id, value);
+                        isEnvironmentNode = false;
                     }
                 }
             } finally {
                 textReader.Close();
             }
-            return hs;
+            return variables;
         }
     }
 }

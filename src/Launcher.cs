@@ -13,7 +13,7 @@ namespace RFCLauncher {
         private Boolean started = false;
         private GlobalMemory global;
         public delegate void ShowErrorDelegate(String text);
-        public delegate void AddStatusImageDelegate(Image path);
+        public delegate void AddStatusImageDelegate(Image image);
         public delegate void AddStatusImageFromPathDelegate(String path);
         public delegate void AddTextDelegate(String text);
         public delegate void AddSubTextDelegate(String text);
@@ -67,10 +67,10 @@ namespace RFCLauncher {
             }
         }
 
-        public void AddStatusImage(Image path) {
+        public void AddStatusImage(Image image) {
             PictureBox pb = new PictureBox();
             pb.Size = new Size(40, 40);
-            pb.BackgroundImage = path;
+            pb.BackgroundImage = image;
             pb.BackgroundImageLayout = ImageLayout.Stretch;
             pb.BorderStyle = BorderStyle.FixedSingle;
             this.FlowLayout.Controls.Add(pb);

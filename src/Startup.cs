@@ -101,11 +101,11 @@ namespace RFCLauncher {
             System.Windows.Forms.Application.DoEvents();
         }
 
-        internal static void Status(String text, int prog, Launcher launcher, Image imagepath) {
+        internal static void Status(String text, int prog, Launcher launcher, Image image) {
             Thread.Sleep(5);
             launcher.Invoke(new Launcher.AddTextDelegate(launcher.AddText), new object[] { text });
             launcher.Invoke(new Launcher.UpdateProgressDelegate(launcher.UpdateProgress), new object[] { prog });
-            launcher.Invoke(new Launcher.AddStatusImageDelegate(launcher.AddStatusImage), new object[] { imagepath });
+            launcher.Invoke(new Launcher.AddStatusImageDelegate(launcher.AddStatusImage), new object[] { image });
             System.Windows.Forms.Application.DoEvents();
         }
 
